@@ -149,6 +149,28 @@ namespace TORTEZA
         /// </summary>
         internal static string EXPORT_COMPLETE_MSG = "The conversion process has been completed with ";
         internal static string EXPORT_ERROR_MSG = "The file conversion process failed.";
+
+        /// <summary>
+        /// Registry names and file names the conversion engine looks up: Word 2007's and 2010's
+        /// keys under HKLM, Word's App Paths entry and the watermark image beside TORTEZA.exe.
+        /// </summary>
+        internal string m_ALT_REG_PATH = "SOFTWARE\\Microsoft\\Office";
+        internal string m_Office2007 = "12.0\\Word";
+        internal string m_office2010 = "14.0\\Word";
+        internal string m_strWordExeFileName = "Winword.exe";
+        internal string x64 = "X64";
+        internal string M_WATERMARK_IMAGE_PATH = "watermark.png";
+
+        /// <summary>
+        /// Office's built-in document property names, copied from the original to the upgraded file.
+        /// </summary>
+        internal string SUBJECT = "Subject";
+        internal string AUTHORS = "Author";
+        internal string TITLE = "Title";
+        internal string COMMENTS = "Comments";
+        internal string TAGS = "Keywords";
+        internal string CATEGORIES = "Category";
+        internal string COMPANY = "Company";
     }
 }
 namespace TORTEZA.Recovery.SQLDecryptor
