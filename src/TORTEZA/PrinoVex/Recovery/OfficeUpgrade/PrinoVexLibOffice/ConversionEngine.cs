@@ -239,7 +239,7 @@ namespace TORTEZA.PrinoVex.Recovery.OfficeUpgrade.PrinoVexLibOffice
                 // On a 64-bit OS a 32-bit process sees a redirected registry view. The 64-bit view
                 // is queried directly in this case.
                 string osArchitecture = checkOSPlatform();
-                if (osArchitecture.Equals(m_objMessage.x64) || osArchitecture.Equals("IA64"))
+                if (m_objMessage.x64.Equals(osArchitecture) || "IA64".Equals(osArchitecture))
                 {
                     int intResult = checMsOffice();
                     if (intResult == 0)
