@@ -191,6 +191,7 @@ namespace TORTEZA
                     m_boolAddSuffix = false;
                     // This moves the selection back to Default so the visible choice matches the
                     // reset flags. The dialog stays open so the user can choose again.
+                    rdbtnDefault.Checked = true;
                     rdbtnDefault.Select();
                     return;
                 }
