@@ -203,7 +203,7 @@ namespace TORTEZA.Recovery.SQLDecryptor
         /// <summary>
         /// The match is by process name and the result includes this process, so more than one
         /// entry means another copy is running. An unrelated program with the same name also
-        /// counts.
+        /// counts. Under Mono the match is by the program's file that the process has loaded.
         /// </summary>
         private static bool CheckIfAppRunning()
         {
@@ -214,8 +214,20 @@ namespace TORTEZA.Recovery.SQLDecryptor
 
                 if (pName.Length > 1)
                     return true;
-                else
-                    return false;
+                // Mono names every other managed program after the runtime that runs it
+                // ("mono-sgen"); a copy of this program among them has this program's file loaded.
+                System.Diagnostics.Process objCurrent = System.Diagnostics.Process.GetCurrentProcess();
+                foreach (System.Diagnostics.Process objOther in System.Diagnostics.Process.GetProcessesByName(Path.GetFileNameWithoutExtension(objCurrent.MainModule.FileName)))
+                {
+                    if (objOther.Id == objCurrent.Id)
+                        continue;
+                    foreach (System.Diagnostics.ProcessModule objModule in objOther.Modules)
+                    {
+                        if (objModule.ModuleName == curName + ".exe")
+                            return true;
+                    }
+                }
+                return false;
             }
             catch
             {
