@@ -294,12 +294,13 @@ namespace TORTEZA.Recovery.OfficeUpgrade.Controls
             // 
             // SingleExportUserControl
             // 
-            this.AutoScaleDimensions = new System.Drawing.SizeF(6F, 13F);
+            this.AutoScaleDimensions = new System.Drawing.SizeF(8F, 16F);
             this.AutoScaleMode = System.Windows.Forms.AutoScaleMode.Font;
             this.BackgroundImage = global::TORTEZA.Properties.Resources.UI_export;
             this.BackgroundImageLayout = System.Windows.Forms.ImageLayout.Stretch;
             this.Controls.Add(this.label3);
             this.Controls.Add(this.groupBoxSingleExport);
+            this.Font = new System.Drawing.Font("Verdana", 9.75F, System.Drawing.FontStyle.Regular, System.Drawing.GraphicsUnit.Point, ((byte)(0)));
             this.Margin = new System.Windows.Forms.Padding(0);
             this.Name = "SingleExportUserControl";
             this.Size = new System.Drawing.Size(784, 423);
