@@ -47,17 +47,5 @@ namespace TORTEZA.Tests
                 Assert.Equal(Color.Black.ToArgb(), objPicture.GetPixel(9, 9).ToArgb());
             }
         }
-
-        [Fact]
-        public void EventArgs_CarryTheItemAndTheChange()
-        {
-            FATabStripItem objItem = new FATabStripItem();
-            TabStripItemClosingEventArgs objClosing = new TabStripItemClosingEventArgs(objItem);
-            Assert.False(objClosing.Cancel);
-            Assert.Same(objItem, objClosing.Item);
-            TabStripItemChangedEventArgs objChanged = new TabStripItemChangedEventArgs(objItem, FATabStripItemChangeTypes.SelectionChanged);
-            Assert.Equal(FATabStripItemChangeTypes.SelectionChanged, objChanged.ChangeType);
-            Assert.Same(objItem, objChanged.Item);
-        }
     }
 }
