@@ -167,5 +167,59 @@ namespace TORTEZA.Tests
                 Assert.True(File.Exists(Path.Combine(strFolder, "letter.docx")));
             }
         }
+
+        [Fact]
+        public void BulkExport_StopEndsTheExportAfterTheCurrentFileAndTheRestStays()
+        {
+            string strFolder = TestFiles.NewFolder();
+            string strFirst = TestFiles.Legacy(strFolder, "first.doc");
+            string strSecond = TestFiles.Legacy(strFolder, "second.doc");
+            using (BulkExportUserControl objBulk = new BulkExportUserControl())
+            {
+                foreach (string strFile in new[] { strFirst, strSecond })
+                {
+                    objBulk.m_arrayListSourceFile.Add(strFile);
+                    objBulk.dataGridView_sourceFile.Rows.Add(Path.GetFileName(strFile), "");
+                }
+                objBulk.checkBoxSaveOrigianl.Checked = true;
+                Dialogs objDialogs = new Dialogs(t => DialogResult.Yes,
+                    f => f.BeginInvoke((Action)(() => Private.Get<Button>(f, "btnStop").PerformClick())));
+                using (objDialogs)
+                {
+                    objBulk.bulkExport(false, true, false, string.Empty);
+                }
+                Assert.Equal(new[] { "Are you sure you want to stop the conversion process?", "The conversion process has been completed with 1 file(s) upgraded and 0 file(s) failed." }, objDialogs.m_listMessages);
+                Assert.Equal(new[] { strSecond }, objBulk.m_arrayListSourceFile.Cast<string>());
+            }
+        }
+
+        [Fact]
+        public void RemoveAndClear_TakeFilesOffTheListAndTheGrid()
+        {
+            using (Form objHost = new Form())
+            {
+                BulkExportUserControl objBulk = new BulkExportUserControl();
+                objHost.Controls.Add(objBulk);
+                objHost.Show();
+                // As Add Files fills them.
+                foreach (string strFile in new[] { "/tmp/a.doc", "/tmp/b.xls", "/tmp/c.ppt" })
+                {
+                    objBulk.m_arrayListSourceFile.Add(strFile);
+                    objBulk.dataGridView_sourceFile.Rows.Add(Path.GetFileName(strFile), "");
+                }
+                objBulk.btnRemove.Enabled = objBulk.btnRemoveAll.Enabled = true;
+                objBulk.dataGridView_sourceFile.ClearSelection();
+                objBulk.dataGridView_sourceFile.Rows[1].Selected = true;
+
+                objBulk.btnRemove.PerformClick();
+                Assert.Equal(new[] { "/tmp/a.doc", "/tmp/c.ppt" }, objBulk.m_arrayListSourceFile.Cast<string>());
+                Assert.Equal(new[] { "a.doc", "c.ppt" }, objBulk.dataGridView_sourceFile.Rows.Cast<DataGridViewRow>().Select(r => r.Cells[0].Value));
+
+                objBulk.btnRemoveAll.PerformClick();
+                Assert.Empty(objBulk.m_arrayListSourceFile);
+                Assert.Equal(0, objBulk.dataGridView_sourceFile.Rows.Count);
+                Assert.False(objBulk.btnRemove.Enabled || objBulk.btnRemoveAll.Enabled);
+            }
+        }
     }
 }
