@@ -140,6 +140,18 @@ namespace TORTEZA.Tests
 
     public class BulkExportTests
     {
+        /// <summary>
+        /// Fills the list and the grid as Add Files does.
+        /// </summary>
+        private static void Add(BulkExportUserControl p_objBulk, params string[] p_arrFiles)
+        {
+            foreach (string strFile in p_arrFiles)
+            {
+                p_objBulk.m_arrayListSourceFile.Add(strFile);
+                p_objBulk.dataGridView_sourceFile.Rows.Add(Path.GetFileName(strFile), "");
+            }
+        }
+
         [Fact]
         public void BulkExport_UpgradedFilesLeaveTheListAndFailedOnesStayByTheirFullPath()
         {
@@ -149,12 +161,7 @@ namespace TORTEZA.Tests
             File.Copy(TestFiles.Data("letter.txt"), strBad);
             using (BulkExportUserControl objBulk = new BulkExportUserControl())
             {
-                // As Add Files fills them; the export goes to the originals' folder.
-                foreach (string strFile in new[] { strGood, strBad })
-                {
-                    objBulk.m_arrayListSourceFile.Add(strFile);
-                    objBulk.dataGridView_sourceFile.Rows.Add(Path.GetFileName(strFile), "");
-                }
+                Add(objBulk, strGood, strBad);
                 objBulk.checkBoxSaveOrigianl.Checked = true;
                 Dialogs objDialogs = new Dialogs();
                 using (objDialogs)
@@ -176,11 +183,7 @@ namespace TORTEZA.Tests
             string strSecond = TestFiles.Legacy(strFolder, "second.doc");
             using (BulkExportUserControl objBulk = new BulkExportUserControl())
             {
-                foreach (string strFile in new[] { strFirst, strSecond })
-                {
-                    objBulk.m_arrayListSourceFile.Add(strFile);
-                    objBulk.dataGridView_sourceFile.Rows.Add(Path.GetFileName(strFile), "");
-                }
+                Add(objBulk, strFirst, strSecond);
                 objBulk.checkBoxSaveOrigianl.Checked = true;
                 Dialogs objDialogs = new Dialogs(t => DialogResult.Yes,
                     f => f.BeginInvoke((Action)(() => Private.Get<Button>(f, "btnStop").PerformClick())));
@@ -201,12 +204,7 @@ namespace TORTEZA.Tests
                 BulkExportUserControl objBulk = new BulkExportUserControl();
                 objHost.Controls.Add(objBulk);
                 objHost.Show();
-                // As Add Files fills them.
-                foreach (string strFile in new[] { "/tmp/a.doc", "/tmp/b.xls", "/tmp/c.ppt" })
-                {
-                    objBulk.m_arrayListSourceFile.Add(strFile);
-                    objBulk.dataGridView_sourceFile.Rows.Add(Path.GetFileName(strFile), "");
-                }
+                Add(objBulk, "/tmp/a.doc", "/tmp/b.xls", "/tmp/c.ppt");
                 objBulk.btnRemove.Enabled = objBulk.btnRemoveAll.Enabled = true;
                 objBulk.dataGridView_sourceFile.ClearSelection();
                 objBulk.dataGridView_sourceFile.Rows[1].Selected = true;
