@@ -48,6 +48,9 @@ namespace TORTEZA.Tests
             Assert.True(m_objBatch.m_blResult);
             Assert.Equal(m_objBatch.m_arrFiles, m_objBatch.m_arrayListUpgraded.Cast<string>());
             Assert.Equal(new[] { 33, 66, 100 }, m_objBatch.m_listProgress);
+            // The source's folder tree, without its root, is recreated under the destination.
+            string strFolder = Path.Combine(m_objBatch.m_strDestination, m_objBatch.m_strSource.TrimStart('/'));
+            Assert.Equal(new[] { "letter.docx", "sheet.xlsx", "slides.pptx" }.Select(n => Path.Combine(strFolder, n)), Directory.GetFiles(m_objBatch.m_strDestination, "*", SearchOption.AllDirectories).OrderBy(n => n));
         }
 
         [Fact]
@@ -86,7 +89,7 @@ namespace TORTEZA.Tests
         [Fact]
         public void ConvetFile_XlsWithAVbaProjectBecomesXlsm()
         {
-            string strSource = TestFiles.NewFolder();
+            string strSource = Directory.CreateDirectory(Path.Combine(TestFiles.NewFolder(), "Books")).FullName;
             string strDestination = TestFiles.NewFolder();
             string strBook = TestFiles.Legacy(strSource, "macros.xls");
             using (RootStorage objRoot = RootStorage.Open(strBook, FileMode.Open))
@@ -96,7 +99,10 @@ namespace TORTEZA.Tests
             ArrayList arrayListUpgraded, arrayListFailed;
             new ConversionEngine().ConvetFile(new ArrayList { strBook }, strDestination, false, out arrayListUpgraded, out arrayListFailed);
             Assert.Equal(new[] { strBook }, arrayListUpgraded.Cast<string>());
-            using (SpreadsheetDocument objWorkbook = SpreadsheetDocument.Open(TestFiles.Single(strDestination, "macros.xlsm"), false))
+            string strWorkbook = Path.Combine(strDestination, strSource.TrimStart('/'), "macros.xlsm");
+            Assert.Equal(new[] { strWorkbook }, Directory.GetFiles(strDestination, "*", SearchOption.AllDirectories));
+            Assert.False(Directory.Exists(Path.GetDirectoryName(strWorkbook).ToLower()));
+            using (SpreadsheetDocument objWorkbook = SpreadsheetDocument.Open(strWorkbook, false))
             {
                 Assert.Equal(DocumentFormat.OpenXml.SpreadsheetDocumentType.MacroEnabledWorkbook, objWorkbook.DocumentType);
             }

@@ -1273,7 +1273,7 @@ namespace TORTEZA.PrinoVex.Recovery.OfficeUpgrade.PrinoVexLibOffice
                         // The drive root is removed so the source folder tree is recreated under
                         // the destination. For example, C:\Docs\A under D:\Out becomes
                         // D:\Out\Docs\A.
-                        SourceDirectory = SourceDirectory.Replace(drive, "").Trim();
+                        SourceDirectory = SourceDirectory.Substring(drive.Length).Trim();
                     }
                     finalPath = System.IO.Path.Combine(p_strDestinationPath, SourceDirectory);
                     if (!System.IO.Directory.Exists(finalPath))
@@ -1398,9 +1398,7 @@ namespace TORTEZA.PrinoVex.Recovery.OfficeUpgrade.PrinoVexLibOffice
                     try
                     {
                         object m_ExcelXlsmFileFormat = Excel.XlFileFormat.xlOpenXMLWorkbookMacroEnabled;
-                        // ToLower changes the case of the whole output path, folders included, not
-                        // just the extension.
-                        strVbaProjectFileName = strOutputBook.ToLower().Replace(".xlsx", ".xlsm");
+                        strVbaProjectFileName = System.IO.Path.ChangeExtension(strOutputBook, ".xlsm");
                         strVbaProjectFileName = fileExist(p_strDestinationPath, strVbaProjectFileName);
                         m_SourceWorkbook.SaveAs(strVbaProjectFileName, m_ExcelXlsmFileFormat, missing, missing, missing, missing, Excel.XlSaveAsAccessMode.xlNoChange, missing, missing, missing, missing, true);
 
