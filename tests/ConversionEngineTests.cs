@@ -22,10 +22,12 @@ namespace TORTEZA.Tests
         internal readonly ArrayList m_arrayListUpgraded;
         internal readonly List<int> m_listProgress = new List<int>();
         internal readonly string[] m_arrFiles;
+        internal readonly byte[][] m_arrOriginals;
 
         public ConvertedBatch()
         {
             m_arrFiles = new[] { TestFiles.Legacy(m_strSource, "letter.doc"), TestFiles.Legacy(m_strSource, "sheet.xls"), TestFiles.Legacy(m_strSource, "slides.ppt") };
+            m_arrOriginals = m_arrFiles.Select(File.ReadAllBytes).ToArray();
             ConversionEngine objEngine = new ConversionEngine();
             objEngine.UpdateProgressBarEvent += (p, f) => m_listProgress.Add(p);
             ArrayList arrayListFailed;
@@ -51,6 +53,8 @@ namespace TORTEZA.Tests
             // The source's folder tree, without its root, is recreated under the destination.
             string strFolder = Path.Combine(m_objBatch.m_strDestination, m_objBatch.m_strSource.TrimStart('/'));
             Assert.Equal(new[] { "letter.docx", "sheet.xlsx", "slides.pptx" }.Select(n => Path.Combine(strFolder, n)), Directory.GetFiles(m_objBatch.m_strDestination, "*", SearchOption.AllDirectories).OrderBy(n => n));
+            // The property copy reopens each original and writes none of them back.
+            Assert.Equal(m_objBatch.m_arrOriginals, m_objBatch.m_arrFiles.Select(File.ReadAllBytes));
         }
 
         [Fact]

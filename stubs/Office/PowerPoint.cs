@@ -38,18 +38,20 @@ namespace Microsoft.Office.Interop.PowerPoint
     {
         public Presentation Open(string FileName, MsoTriState ReadOnly, MsoTriState Untitled, MsoTriState WithWindow)
         {
-            return new Presentation(new OfficeFile(FileName));
+            return new Presentation(new OfficeFile(FileName), ReadOnly == MsoTriState.msoTrue);
         }
     }
 
     public class Presentation
     {
         private readonly OfficeFile m_objFile;
+        private readonly bool m_blReadOnly;
         internal readonly List<Shape> m_listMasterPictures = new List<Shape>();
 
-        internal Presentation(OfficeFile p_objFile)
+        internal Presentation(OfficeFile p_objFile, bool p_blReadOnly)
         {
             m_objFile = p_objFile;
+            m_blReadOnly = p_blReadOnly;
         }
 
         public object BuiltInDocumentProperties
@@ -80,10 +82,20 @@ namespace Microsoft.Office.Interop.PowerPoint
         }
 
         /// <summary>
-        /// Writes the pictures added to slide masters since the last save into the saved presentation.
+        /// Writes the pictures added to slide masters since the last save into the saved presentation;
+        /// a legacy presentation is written back whole. One opened read-only can't be saved.
         /// </summary>
         public void Save()
         {
+            if (m_blReadOnly)
+            {
+                throw new IOException("The presentation " + m_objFile.m_strPath + " is read-only and can't be saved.");
+            }
+            if (Path.GetExtension(m_objFile.m_strPath).Equals(".ppt", System.StringComparison.OrdinalIgnoreCase))
+            {
+                m_objFile.SaveAs(m_objFile.m_strPath, "ppt:MS PowerPoint 97");
+                return;
+            }
             if (m_listMasterPictures.Count == 0)
             {
                 return;

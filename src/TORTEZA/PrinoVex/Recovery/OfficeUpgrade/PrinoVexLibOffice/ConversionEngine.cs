@@ -295,12 +295,14 @@ namespace TORTEZA.PrinoVex.Recovery.OfficeUpgrade.PrinoVexLibOffice
                     error = RegOpenKeyEx((UIntPtr)(uint)RegHive.HKEY_LOCAL_MACHINE, subkey, 0, (int)(RegSAM.QueryValue | RegSAM.WOW64_64Key), out hOffice);
                     if (error == 0)
                     {
+                        RegCloseKey(hOffice);
                         result = 0;
                         return result;
                     }
                 }
                 else
                 {
+                    RegCloseKey(hOffice);
                     result = 0;
                     return result;
                 }
@@ -544,7 +546,7 @@ namespace TORTEZA.PrinoVex.Recovery.OfficeUpgrade.PrinoVexLibOffice
                         // windowless as the source.
                         m_pptDestPresentation = m_pptSourcePresentation;
 
-                        m_pptSourcePresentation = m_pptApplication.Presentations.Open(p_strSourceFileName, Microsoft.Office.Core.MsoTriState.msoFalse, Microsoft.Office.Core.MsoTriState.msoFalse, Microsoft.Office.Core.MsoTriState.msoFalse);
+                        m_pptSourcePresentation = m_pptApplication.Presentations.Open(p_strSourceFileName, Microsoft.Office.Core.MsoTriState.msoTrue, Microsoft.Office.Core.MsoTriState.msoFalse, Microsoft.Office.Core.MsoTriState.msoFalse);
                     }
                     object SourceBuiltInDocumentProperties;
                     object DestBuiltInDocumentProperties;
@@ -818,9 +820,9 @@ namespace TORTEZA.PrinoVex.Recovery.OfficeUpgrade.PrinoVexLibOffice
                     m_DestWorkbook = null;
                     if (m_SourceWorkbook != null)
                     {
-                        // The source workbook is closed with SaveChanges true, so the reopened
-                        // original .xls is written back on close.
-                        m_SourceWorkbook.Close(true, objMissing, objMissing);
+                        // The source workbook is closed without saving, so the reopened original
+                        // .xls is never changed by the property copy.
+                        m_SourceWorkbook.Close(false, objMissing, objMissing);
                         Marshal.ReleaseComObject(m_SourceWorkbook);
                     }
                     m_SourceWorkbook = null;
@@ -1487,6 +1489,7 @@ namespace TORTEZA.PrinoVex.Recovery.OfficeUpgrade.PrinoVexLibOffice
                 // Total file count, used later as the divisor for the percentage. An empty list
                 // never enters the loop, so no division by zero happens.
                 intProgressValue = p_arrayListSourceFileName.Count;
+                m_intProgressBarValue = 0;
                 // One instance of each Office application is shared across the whole batch and is
                 // quit only in the outer finally.
                 m_WordSourceApplication = new Microsoft.Office.Interop.Word.Application();
@@ -1777,7 +1780,7 @@ namespace TORTEZA.PrinoVex.Recovery.OfficeUpgrade.PrinoVexLibOffice
 
                             if (m_SourceWorkbook != null)
                             {
-                                m_SourceWorkbook.Close(true, objMissing, objMissing);
+                                m_SourceWorkbook.Close(false, objMissing, objMissing);
                                 m_SourceWorkbook = null;
                             }
                             if (m_DestWorkbook != null)
@@ -1797,8 +1800,7 @@ namespace TORTEZA.PrinoVex.Recovery.OfficeUpgrade.PrinoVexLibOffice
                         }
 
                         // Progress counts every processed file. For 3 files the updates are 33, 66
-                        // and 100. The counter is a field and is never reset here, so a second
-                        // call on the same instance continues from where the last one stopped.
+                        // and 100. The counter starts from zero on each call.
                         m_intProgressBarValue += 1;
                         if (UpdateProgressBarEvent != null)
                         {
