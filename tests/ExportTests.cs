@@ -152,15 +152,35 @@ namespace TORTEZA.Tests
             }
         }
 
+        /// <summary>
+        /// Selects the grid's row p_intRow alone and clicks Remove.
+        /// </summary>
+        private static void Remove(BulkExportUserControl p_objBulk, int p_intRow)
+        {
+            p_objBulk.btnRemove.Enabled = true;
+            p_objBulk.dataGridView_sourceFile.ClearSelection();
+            p_objBulk.dataGridView_sourceFile.Rows[p_intRow].Selected = true;
+            p_objBulk.btnRemove.PerformClick();
+        }
+
+        private static void AssertListed(BulkExportUserControl p_objBulk, params string[] p_arrFiles)
+        {
+            Assert.Equal(p_arrFiles, p_objBulk.m_arrayListSourceFile.Cast<string>());
+            Assert.Equal(p_arrFiles.Select(Path.GetFileName), p_objBulk.dataGridView_sourceFile.Rows.Cast<DataGridViewRow>().Select(r => r.Cells[0].Value));
+        }
+
         [Fact]
-        public void BulkExport_UpgradedFilesLeaveTheListAndFailedOnesStayByTheirFullPath()
+        public void BulkExport_UpgradedFilesLeaveTheListAndFailedOnesStayAndCanBeRemoved()
         {
             string strFolder = TestFiles.NewFolder();
             string strGood = TestFiles.Legacy(strFolder, "letter.doc");
             string strBad = Path.Combine(strFolder, "notes.ppt");
             File.Copy(TestFiles.Data("letter.txt"), strBad);
-            using (BulkExportUserControl objBulk = new BulkExportUserControl())
+            using (Form objHost = new Form())
             {
+                BulkExportUserControl objBulk = new BulkExportUserControl();
+                objHost.Controls.Add(objBulk);
+                objHost.Show();
                 Add(objBulk, strGood, strBad);
                 objBulk.checkBoxSaveOrigianl.Checked = true;
                 Dialogs objDialogs = new Dialogs();
@@ -169,9 +189,11 @@ namespace TORTEZA.Tests
                     objBulk.bulkExport(false, true, false, string.Empty);
                 }
                 Assert.Equal(new[] { "The conversion process has been completed with 1 file(s) upgraded and 1 file(s) failed." }, objDialogs.m_listMessages);
-                Assert.Equal(new[] { strBad }, objBulk.m_arrayListSourceFile.Cast<string>());
-                Assert.Equal(strBad, objBulk.dataGridView_sourceFile.Rows.Cast<DataGridViewRow>().Single().Cells[0].Value);
+                AssertListed(objBulk, strBad);
                 Assert.True(File.Exists(Path.Combine(strFolder, "letter.docx")));
+
+                Remove(objBulk, 0);
+                AssertListed(objBulk);
             }
         }
 
@@ -205,13 +227,20 @@ namespace TORTEZA.Tests
                 objHost.Controls.Add(objBulk);
                 objHost.Show();
                 Add(objBulk, "/tmp/a.doc", "/tmp/b.xls", "/tmp/c.ppt");
-                objBulk.btnRemove.Enabled = objBulk.btnRemoveAll.Enabled = true;
-                objBulk.dataGridView_sourceFile.ClearSelection();
-                objBulk.dataGridView_sourceFile.Rows[1].Selected = true;
+                objBulk.btnRemoveAll.Enabled = true;
 
-                objBulk.btnRemove.PerformClick();
-                Assert.Equal(new[] { "/tmp/a.doc", "/tmp/c.ppt" }, objBulk.m_arrayListSourceFile.Cast<string>());
-                Assert.Equal(new[] { "a.doc", "c.ppt" }, objBulk.dataGridView_sourceFile.Rows.Cast<DataGridViewRow>().Select(r => r.Cells[0].Value));
+                Remove(objBulk, 1);
+                AssertListed(objBulk, "/tmp/a.doc", "/tmp/c.ppt");
+
+                // A file added again after its removal stays when another row goes.
+                Add(objBulk, "/tmp/b.xls");
+                Remove(objBulk, 0);
+                AssertListed(objBulk, "/tmp/c.ppt", "/tmp/b.xls");
+
+                // Of two files with one name in two folders, a row's removal takes one.
+                Add(objBulk, "/tmp/other/c.ppt");
+                Remove(objBulk, 0);
+                AssertListed(objBulk, "/tmp/b.xls", "/tmp/other/c.ppt");
 
                 objBulk.btnRemoveAll.PerformClick();
                 Assert.Empty(objBulk.m_arrayListSourceFile);

@@ -334,20 +334,21 @@ namespace TORTEZA.Recovery.OfficeUpgrade.Controls
                 {
                     if (!dataGridView_sourceFile.SelectedRows[0].IsNewRow)
                     {
+                        m_arrayListTempSourceFile.Clear();
                         foreach (string var in m_arrayListSourceFile)
                         {
                             FileInfo fi = new FileInfo(var);
                             string name = fi.Name;
                             int nameLength = name.Length;
-                            // The match is on the bare file name from the grid's first cell. Every
-                            // stored path with that name, even in another folder, is collected for
-                            // removal.
+                            // The match is on the bare file name from the grid's first cell. Only the
+                            // first stored path with that name is collected, as the row stands for
+                            // one file.
                             if (dataGridView_sourceFile.Rows[dataGridView_sourceFile.SelectedRows[0].Index].Cells[0].Value.ToString().Equals(name))
                             {
-                                // m_arrayListTempSourceFile is never cleared here, so paths
-                                // gathered for earlier rows stay in it and are removed again.
-                                // Initialize is the only place that empties it.
+                                // m_arrayListTempSourceFile is emptied for each row, so paths
+                                // gathered for earlier rows are not removed again.
                                 m_arrayListTempSourceFile.Add(var);
+                                break;
                             }
                         }
                         foreach (string temp in m_arrayListTempSourceFile)
@@ -477,9 +478,9 @@ namespace TORTEZA.Recovery.OfficeUpgrade.Controls
                     dataGridView_sourceFile.Rows.Clear();        
                     foreach (string item in m_arrayListSourceFile)
                     {
-                        // The rebuilt rows take the full stored path in the first cell, while the
-                        // add methods put only the file name there.
-                        string[] obj = { item,this.getAppName(Path.GetExtension(item)) };
+                        // The rebuilt rows take the file name in the first cell, as the add
+                        // methods do, so that Remove finds them.
+                        string[] obj = { Path.GetFileName(item),this.getAppName(Path.GetExtension(item)) };
                         dataGridView_sourceFile.Rows.Add(obj);
                     }
                 }
@@ -488,6 +489,7 @@ namespace TORTEZA.Recovery.OfficeUpgrade.Controls
                     this.m_arrayListSourceFile.Clear();
                     dataGridView_sourceFile.Rows.Clear();
                 }
+                f_objExportProgress.Dispose();
                 // The destination is reset after every run, whether or not all files converted.
                 txtDestinationPathFolderBulkMode.Text = string.Empty;
                 m_strDestinationPath = string.Empty;                                  
