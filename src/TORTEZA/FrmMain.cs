@@ -589,8 +589,9 @@ namespace TORTEZA
                 DisplayHomePageUserControl();
                 m_objenumStep = Step.Home;
             }
-            catch (Exception)
+            catch (Exception ex)
             {
+                global::PrinoVex.Gadgets.Util.ShowAlert("", ex.Message ?? "");
             }
         }
 
