@@ -43,7 +43,10 @@ namespace FarsiLibrary.Win
             if (isMouseOver)
             {
                 Color back = renderer.ColorTable.ButtonSelectedHighlight;
-                g.FillRectangle(new SolidBrush(back), crossRect);
+                using (SolidBrush b = new SolidBrush(back))
+                {
+                    g.FillRectangle(b, crossRect);
+                }
                 Rectangle r2 = crossRect;
                 // DrawRectangle covers width+1 by height+1 pixels. Without this shrink, the border
                 // would spill one pixel past the fill on the right and bottom.
