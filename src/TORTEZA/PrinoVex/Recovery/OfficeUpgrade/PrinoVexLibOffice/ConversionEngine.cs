@@ -1,16 +1,13 @@
 using System;
 using System.IO;
 using log4net;
-using System.Drawing;
 using System.Reflection;
 using System.Diagnostics;
 using System.Windows.Forms;
 using System.Collections;
 using log4net.Config;
-using log4net.Appender;
 
 using Microsoft.Win32;
-using System.Resources;
 using Word = Microsoft.Office.Interop.Word;
 using Power = Microsoft.Office.Interop.PowerPoint;
 using Excel = Microsoft.Office.Interop.Excel;
@@ -27,7 +24,7 @@ namespace TORTEZA.PrinoVex.Recovery.OfficeUpgrade.PrinoVexLibOffice
     public class ConversionEngine
     {
 
-        #region Globle Variables
+        #region Global Variables
 
         private ILog m_CLogFile;
         private Messages m_objMessage;
@@ -54,7 +51,7 @@ namespace TORTEZA.PrinoVex.Recovery.OfficeUpgrade.PrinoVexLibOffice
         private bool m_boolIsPasswordProtecteddoc = false;
         private String m_strDocFilePassword = string.Empty;
 
-        object f_objSavechanges = (object)true;
+        object f_objSavechanges = true;
 
 
         #endregion
@@ -381,8 +378,8 @@ namespace TORTEZA.PrinoVex.Recovery.OfficeUpgrade.PrinoVexLibOffice
         private bool addWatermarkToDocx(string p_strFileName)
         {
             object objMissing = System.Reflection.Missing.Value;
-            object objTrue = (object)true;
-            object objFalse = (object)false;
+            object objTrue = true;
+            object objFalse = false;
             string strImageFileNamePath = string.Empty;
             bool blIsWaterMarkAdded = false;
             Microsoft.Office.Interop.Word.Shape shapeWaterMark = null;
@@ -402,7 +399,7 @@ namespace TORTEZA.PrinoVex.Recovery.OfficeUpgrade.PrinoVexLibOffice
                 }
 
                 strImageFileNamePath = Path.GetDirectoryName(System.Windows.Forms.Application.ExecutablePath);
-                strImageFileNamePath = strImageFileNamePath + "\\" + m_objMessage.M_WATERMARK_IMAGE_PATH.ToString();
+                strImageFileNamePath = strImageFileNamePath + "\\" + m_objMessage.M_WATERMARK_IMAGE_PATH;
                 try
                 {
                     shapeWaterMark = m_WordSourceApplication.Selection.HeaderFooter.Shapes.AddPicture(strImageFileNamePath, ref objFalse, ref objTrue, ref objMissing, ref objMissing, ref objMissing, ref objMissing, ref objMissing);
@@ -447,7 +444,6 @@ namespace TORTEZA.PrinoVex.Recovery.OfficeUpgrade.PrinoVexLibOffice
         /// </summary>
         private bool addWatermarkToXlsx(string p_strFileName)
         {
-            object set = System.Reflection.Missing.Value;
             String strImageFileNamePath = string.Empty;
             bool blIsWaterMarkAdded = false;
 
@@ -456,13 +452,11 @@ namespace TORTEZA.PrinoVex.Recovery.OfficeUpgrade.PrinoVexLibOffice
             {
 
                 strImageFileNamePath = Path.GetDirectoryName(System.Windows.Forms.Application.ExecutablePath);
-                strImageFileNamePath = strImageFileNamePath + "\\" + m_objMessage.M_WATERMARK_IMAGE_PATH.ToString();
-                Excel._Worksheet xlWorkSheet;
+                strImageFileNamePath = strImageFileNamePath + "\\" + m_objMessage.M_WATERMARK_IMAGE_PATH;
                 // Each sheet gets the image as its background, then the converted workbook is
                 // saved.
-                foreach (Excel._Worksheet xlWorkSheet_Loopvar in m_SourceWorkbook.Sheets)
+                foreach (Excel._Worksheet xlWorkSheet in m_SourceWorkbook.Sheets)
                 {
-                    xlWorkSheet = xlWorkSheet_Loopvar;
                     xlWorkSheet.SetBackgroundPicture(strImageFileNamePath);
 
                 }
@@ -494,16 +488,9 @@ namespace TORTEZA.PrinoVex.Recovery.OfficeUpgrade.PrinoVexLibOffice
             {
 
                 strImageFileNamePath = Path.GetDirectoryName(System.Windows.Forms.Application.ExecutablePath);
-                strImageFileNamePath = strImageFileNamePath + "\\" + m_objMessage.M_WATERMARK_IMAGE_PATH.ToString();
-                Microsoft.Office.Interop.PowerPoint._Slide ppSlide;
-                PictureBox pct;
-                foreach (Microsoft.Office.Interop.PowerPoint._Slide ppSlide_Loopvar in m_pptSourcePresentation.Slides)
+                strImageFileNamePath = strImageFileNamePath + "\\" + m_objMessage.M_WATERMARK_IMAGE_PATH;
+                foreach (Microsoft.Office.Interop.PowerPoint._Slide ppSlide in m_pptSourcePresentation.Slides)
                 {
-                    ppSlide = ppSlide_Loopvar;
-                    pct = new PictureBox();
-                    pct.ImageLocation = m_objMessage.M_WATERMARK_IMAGE_PATH;
-                    pct.SendToBack();
-                    Image img = pct.Image;
                     // The image is placed on the slide master, so one picture covers every slide
                     // that uses that master. Position and size are fixed values in points.
                     ppSlide.Master.Shapes.AddPicture(
@@ -520,7 +507,7 @@ namespace TORTEZA.PrinoVex.Recovery.OfficeUpgrade.PrinoVexLibOffice
             catch (System.Exception e)
             {
                 blIsWaterMarkAdded = false;
-                m_CLogFile.Error("ERROR IN \"addWatermarkToXlsx\"");
+                m_CLogFile.Error("ERROR IN \"addWatermarkToPpt\"");
                 m_CLogFile.Error(e.Message);
                 m_CLogFile.Error(e.StackTrace);
             }
@@ -534,7 +521,6 @@ namespace TORTEZA.PrinoVex.Recovery.OfficeUpgrade.PrinoVexLibOffice
 
         private void setpptxFileAttributes(String p_strSourceFileName, String p_objSavepptxName)
         {
-            object objMissing = System.Reflection.Missing.Value;
             try
             {
 
@@ -850,7 +836,7 @@ namespace TORTEZA.PrinoVex.Recovery.OfficeUpgrade.PrinoVexLibOffice
             new Microsoft.Office.Interop.Word.DocumentClass();
             new Microsoft.Office.Interop.Word.DocumentClass();
             object objMissing = System.Reflection.Missing.Value;
-            object p_objDocFileName = (object)p_strSourceFileName;
+            object objDocFileName = p_strSourceFileName;
 
             object SourceBuiltInDocumentProperties = null;
             object DestBuiltInDocumentProperties = null;
@@ -869,7 +855,7 @@ namespace TORTEZA.PrinoVex.Recovery.OfficeUpgrade.PrinoVexLibOffice
                         // from the untouched original into the output.
                         m_WordDestDocument = m_WordSourceDocument;
                         m_WordSourceDocument = m_WordSourceApplication.Documents.Open(
-                        ref p_objDocFileName,
+                        ref objDocFileName,
                          ref objMissing,
                          ref objMissing,
                         ref objMissing,
@@ -1162,7 +1148,7 @@ namespace TORTEZA.PrinoVex.Recovery.OfficeUpgrade.PrinoVexLibOffice
         ///
         private bool ConvertDocToDocx(String p_strSourceFileName, String p_strDestinationPath, out String p_strExportedFileName)
         {
-            object p_strFileName = (object)p_strSourceFileName;
+            object objFileName = p_strSourceFileName;
             System.IO.FileInfo file = new FileInfo(p_strSourceFileName);
             String strDocument = file.Name;
             // Strips a four-character extension such as ".doc". Only .DOC files reach this method,
@@ -1171,7 +1157,7 @@ namespace TORTEZA.PrinoVex.Recovery.OfficeUpgrade.PrinoVexLibOffice
             strDocument = strDocument.Substring(0, index);
             object documentName = null;
             object objMissing = System.Reflection.Missing.Value;
-            object fileFormat = (object)Word.WdSaveFormat.wdFormatXMLDocument;
+            object fileFormat = Word.WdSaveFormat.wdFormatXMLDocument;
             bool blSuccesfull = false;
             String strDestinationfile = null;
             try
@@ -1189,7 +1175,7 @@ namespace TORTEZA.PrinoVex.Recovery.OfficeUpgrade.PrinoVexLibOffice
                     m_CLogFile.Error("Destination path is too long..");
                 }
 
-                m_WordSourceDocument = m_WordSourceApplication.Documents.Open(ref p_strFileName,
+                m_WordSourceDocument = m_WordSourceApplication.Documents.Open(ref objFileName,
                 ref objMissing,
                 ref objMissing,
                 ref objMissing,
@@ -1302,7 +1288,6 @@ namespace TORTEZA.PrinoVex.Recovery.OfficeUpgrade.PrinoVexLibOffice
         ///
         private bool ConvertPptToPptx(String p_strSourceFileName, String p_strDestinationPath, out String p_strExportedFileName)
         {
-            string strSourcePresentation = p_strSourceFileName;
             System.IO.FileInfo file = new FileInfo(p_strSourceFileName);
             String strPresentation = file.Name;
             int index = strPresentation.Length - 4;
@@ -1327,7 +1312,7 @@ namespace TORTEZA.PrinoVex.Recovery.OfficeUpgrade.PrinoVexLibOffice
                     m_CLogFile.Error("Destination path is too long..");
                 }
 
-                m_pptSourcePresentation = m_pptApplication.Presentations.Open(strSourcePresentation, Microsoft.Office.Core.MsoTriState.msoFalse, Microsoft.Office.Core.MsoTriState.msoFalse, Microsoft.Office.Core.MsoTriState.msoFalse);
+                m_pptSourcePresentation = m_pptApplication.Presentations.Open(p_strSourceFileName, Microsoft.Office.Core.MsoTriState.msoFalse, Microsoft.Office.Core.MsoTriState.msoFalse, Microsoft.Office.Core.MsoTriState.msoFalse);
                 // The free-name check is given the destination root, but only the path argument
                 // decides the name it returns.
                 strOutputPresentation = fileExist(p_strDestinationPath, strOutputPresentation);
@@ -1362,7 +1347,6 @@ namespace TORTEZA.PrinoVex.Recovery.OfficeUpgrade.PrinoVexLibOffice
         ///
         private bool ConvertXlsToXlsx(String p_strSourceFileName, String p_strDestinationPath, out String p_strExportedFileName)
         {
-            string SourceBook = p_strSourceFileName;
             System.IO.FileInfo file = new FileInfo(p_strSourceFileName);
             String strBook = file.Name;
             int index = strBook.Length - 4;
@@ -1389,7 +1373,7 @@ namespace TORTEZA.PrinoVex.Recovery.OfficeUpgrade.PrinoVexLibOffice
                 }
 
                 object fileSaveFormat_Xlsx = Excel.XlFileFormat.xlOpenXMLWorkbook;
-                m_SourceWorkbook = m_xlsApplication.Workbooks.Open(SourceBook, missing, missing, missing, missing, missing, missing, missing, missing, missing, missing, missing, missing, missing, missing);
+                m_SourceWorkbook = m_xlsApplication.Workbooks.Open(p_strSourceFileName, missing, missing, missing, missing, missing, missing, missing, missing, missing, missing, missing, missing, missing, missing);
 
                 m_xlsApplication.Visible = false;
 
@@ -1464,7 +1448,6 @@ namespace TORTEZA.PrinoVex.Recovery.OfficeUpgrade.PrinoVexLibOffice
         {
             p_arrayListUpgradedFiles = new ArrayList();
             p_arrayListFailedToUpgradeFiles = new ArrayList();
-            System.DateTime STime = System.DateTime.Now;
             string exportedFileName = string.Empty;
             int intProgressValue = 0;
             int intProgressFinalValue = 0;
@@ -2037,7 +2020,7 @@ namespace TORTEZA.PrinoVex.Recovery.OfficeUpgrade.PrinoVexLibOffice
         }
         #endregion
         
-        #region Regitsry
+        #region Registry
 
         [DllImport("Advapi32.dll")]
         static extern uint RegOpenKeyEx(
