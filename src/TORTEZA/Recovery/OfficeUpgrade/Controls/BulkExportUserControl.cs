@@ -143,9 +143,9 @@ namespace TORTEZA.Recovery.OfficeUpgrade.Controls
 
                 if (result == DialogResult.OK)
                 {
-                    foreach (string var in op.FileNames)
+                    foreach (string strFilePath in op.FileNames)
                     {
-                        FileInfo fi = new FileInfo(var);
+                        FileInfo fi = new FileInfo(strFilePath);
                         string extension = fi.Extension.ToUpper();
                         // The dialog filter can be overridden by typing a name, so the extension
                         // is checked again here. ToUpper makes ".Doc" and ".DOC" match.
@@ -154,11 +154,11 @@ namespace TORTEZA.Recovery.OfficeUpgrade.Controls
                             // The duplicate check compares the exact path string. The same file
                             // reached through different casing or another path form is added
                             // twice.
-                            if (!m_arrayListSourceFile.Contains(var.ToString()))
+                            if (!m_arrayListSourceFile.Contains(strFilePath))
                             {
-                                string[] obj = { fi.Name.ToString(), this.getAppName(fi.Extension.ToString()) };
+                                string[] obj = { fi.Name, this.getAppName(fi.Extension) };
                                 dataGridView_sourceFile.Rows.Add(obj);
-                                m_arrayListSourceFile.Add(var.ToString());
+                                m_arrayListSourceFile.Add(strFilePath);
                             }
                         }
                     }
@@ -204,11 +204,11 @@ namespace TORTEZA.Recovery.OfficeUpgrade.Controls
             switch (extn.ToUpper())
             {
                 case ".DOC":
-                    return "Microsoft Word (2000/2003)";
+                    return Messages.MSWORD;
                 case ".XLS":
-                    return "Microsoft Excel (2000/2003)";
+                    return Messages.MSEXCEL;
                 case ".PPT":
-                    return "Microsoft Powerpoint (2000/2003)";
+                    return Messages.MSPOWERPOINT;
                 default:
                     return extn;
 
@@ -272,19 +272,19 @@ namespace TORTEZA.Recovery.OfficeUpgrade.Controls
                 // and ends the whole add.
                 string[] strFileName = Directory.GetFiles(strSelectedPath, "*.*", SearchOption.AllDirectories);
                 FileInfo fi; string extension;
-                foreach (string var in strFileName)
+                foreach (string strFilePath in strFileName)
                 {  
-                    fi = new FileInfo(var);
+                    fi = new FileInfo(strFilePath);
                     extension = fi.Extension.ToUpper();
                     if (extension.Equals(".DOC") || extension.Equals(".PPT") || extension.Equals(".XLS"))
                     {
                         // The check uses the raw enumerated path while the list stores
                         // fi.FullName. Both are normally the same absolute path that
                         // Directory.GetFiles returns.
-                        if (!m_arrayListSourceFile.Contains(var.ToString()))
+                        if (!m_arrayListSourceFile.Contains(strFilePath))
                         {
-                            string[] obj = { fi.Name.ToString(), this.getAppName(fi.Extension.ToString()) };
-                            m_arrayListSourceFile.Add(fi.FullName.ToString());
+                            string[] obj = { fi.Name, this.getAppName(fi.Extension) };
+                            m_arrayListSourceFile.Add(fi.FullName);
                             dataGridView_sourceFile.Rows.Add(obj);
                         }
                     }
@@ -335,11 +335,10 @@ namespace TORTEZA.Recovery.OfficeUpgrade.Controls
                     if (!dataGridView_sourceFile.SelectedRows[0].IsNewRow)
                     {
                         m_arrayListTempSourceFile.Clear();
-                        foreach (string var in m_arrayListSourceFile)
+                        foreach (string strFilePath in m_arrayListSourceFile)
                         {
-                            FileInfo fi = new FileInfo(var);
+                            FileInfo fi = new FileInfo(strFilePath);
                             string name = fi.Name;
-                            int nameLength = name.Length;
                             // The match is on the bare file name from the grid's first cell. Only the
                             // first stored path with that name is collected, as the row stands for
                             // one file.
@@ -347,7 +346,7 @@ namespace TORTEZA.Recovery.OfficeUpgrade.Controls
                             {
                                 // m_arrayListTempSourceFile is emptied for each row, so paths
                                 // gathered for earlier rows are not removed again.
-                                m_arrayListTempSourceFile.Add(var);
+                                m_arrayListTempSourceFile.Add(strFilePath);
                                 break;
                             }
                         }
@@ -420,7 +419,7 @@ namespace TORTEZA.Recovery.OfficeUpgrade.Controls
             {
                 if (m_arrayListSourceFile.Count == 0)
                 {
-                    Util.ShowAlert(ConfigurationReader.Title, "Please select source files to convert.");
+                    Util.ShowAlert(ConfigurationReader.Title, Messages.SOURCE_REQUIRED_MSG);
                     return;
                 }
                 // A destination folder is required only when the user has not chosen the original
@@ -431,7 +430,7 @@ namespace TORTEZA.Recovery.OfficeUpgrade.Controls
                     // grid and the list are kept in step.
                     if (txtDestinationPathFolderBulkMode.Text.Equals(string.Empty) || dataGridView_sourceFile.Rows.Count == 0)
                     {
-                        Util.ShowAlert(ConfigurationReader.Title, "Please select the destination path to convert file.");
+                        Util.ShowAlert(ConfigurationReader.Title, Messages.DESTINATION_REQUIRED_MSG);
                         return;
                     }
                 }
@@ -441,7 +440,7 @@ namespace TORTEZA.Recovery.OfficeUpgrade.Controls
                 versionCheck = m_objConversionEngine.checkVersion();
                 if (versionCheck == false)
                 {
-                    Util.ShowAlert(ConfigurationReader.Title, "Microsoft Office 2007 or microsoft office 2010 required.");
+                    Util.ShowAlert(ConfigurationReader.Title, Messages.OFFICE_REQUIRED);
                     return;
                 }
                 // Only the first true flag is used, in this order: default naming, then delete,
@@ -608,7 +607,7 @@ namespace TORTEZA.Recovery.OfficeUpgrade.Controls
         }
 
         /// <summary>
-        /// to dispoe the container object
+        /// to dispose the container object
         /// </summary>
         /// <param name="disposing"></param>
         protected override void Dispose(bool disposing)

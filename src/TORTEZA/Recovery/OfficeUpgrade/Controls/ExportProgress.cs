@@ -192,7 +192,7 @@ namespace TORTEZA.Recovery.OfficeUpgrade.Controls
         }
 
         /// <summary>
-        /// to dispoe the container object
+        /// to dispose the container object
         /// </summary>
         /// <param name="disposing"></param>
         protected override void Dispose(bool disposing)
