@@ -1,7 +1,6 @@
 using System;
 using System.ComponentModel;
 using System.Drawing;
-using System.Data;
 using System.Windows.Forms;
 using log4net;
 using log4net.Config;
@@ -25,7 +24,7 @@ namespace TORTEZA
             InitializeComponent();
             m_CLogFile = LogManager.GetLogger(" ");
             // log4net is configured from the application config file before anything is logged.
-            // The logger from 30 is only written to in the catch blocks.
+            // The logger is only written to in the catch blocks.
             XmlConfigurator.Configure();
             ConfigurationReader.ReadConfigFile();
         }
@@ -178,7 +177,7 @@ namespace TORTEZA
                     m_strSuffix.Contains(":") || m_strSuffix.Contains("<") || m_strSuffix.Contains(">") ||
                     m_strSuffix.Contains("*") || m_strSuffix.Contains("\"") || m_strSuffix.Contains("|"))
                 {
-                    Util.ShowAlert(ConfigurationReader.Title, "A file name can't contain the any one of the character:\n \\ / : * < > ? | \"");
+                    Util.ShowAlert(ConfigurationReader.Title, Messages.MSG_FILE_INVALID_CHAR);
                     txtbxSuffix.Clear();
                     // The FormClosing handler later replaces this null with the cleared box text.
                     m_strSuffix = null;
@@ -214,7 +213,7 @@ namespace TORTEZA
         {
             try
             {
-                // This runs on every close, including the title-bar close and the Close at 187, so
+                // This runs on every close, including the title-bar close and the Close after OK, so
                 // m_strSuffix always ends up as the box text. That text is empty after a refused
                 // suffix, and it may be non-empty even when Default or Delete is chosen. Callers
                 // should read m_boolAddSuffix rather than test the string.

@@ -1,5 +1,4 @@
 using System;
-using System.Security.Cryptography;
 using System.Drawing;
 
 namespace TORTEZA
@@ -494,7 +493,6 @@ namespace TORTEZA
             try
             {
                 m_objenumStep = Step.SingleExport;
-                m_objSingleExport.Visible = true;
                 m_objHome.Visible = false;
                 m_objSingleExport.Visible = true;
                 button_Back.Visible = true;
@@ -532,7 +530,6 @@ namespace TORTEZA
             try
             {
                 m_objenumStep = Step.BulkExport;
-                m_objBulkExport.Visible = true;
                 m_objHome.Visible = false;
                 m_objSingleExport.Visible = false;
                 m_objBulkExport.Visible = true;
@@ -649,12 +646,12 @@ namespace TORTEZA
                 {
                     if (m_objSingleExport.txtSourceFile.Text.Equals(string.Empty))
                     {
-                        global::PrinoVex.Gadgets.Util.ShowAlert(TORTEZA.PrinoVex.Recovery.officeUpgrade.ConfigurationReader.Title, "Please select source files to convert.");
+                        global::PrinoVex.Gadgets.Util.ShowAlert(TORTEZA.PrinoVex.Recovery.officeUpgrade.ConfigurationReader.Title, Messages.SOURCE_REQUIRED_MSG);
                         return;
                     }
                     if (m_objSingleExport.txtDestinationPath.Text == "")
                     {
-                        global::PrinoVex.Gadgets.Util.ShowAlert(TORTEZA.PrinoVex.Recovery.officeUpgrade.ConfigurationReader.Title, "Please select the destination path to convert file.");
+                        global::PrinoVex.Gadgets.Util.ShowAlert(TORTEZA.PrinoVex.Recovery.officeUpgrade.ConfigurationReader.Title, Messages.DESTINATION_REQUIRED_MSG);
                         return;
                     }
                 }
@@ -662,7 +659,7 @@ namespace TORTEZA
                 {
                     if (m_objBulkExport.m_arrayListSourceFile.Count == 0)
                     {
-                        global::PrinoVex.Gadgets.Util.ShowAlert(TORTEZA.PrinoVex.Recovery.officeUpgrade.ConfigurationReader.Title, "Please select source files to convert.");
+                        global::PrinoVex.Gadgets.Util.ShowAlert(TORTEZA.PrinoVex.Recovery.officeUpgrade.ConfigurationReader.Title, Messages.SOURCE_REQUIRED_MSG);
                         return;
                     }
                     // When originals are kept (m_blsaveOriginal), the destination folder and grid
@@ -672,7 +669,7 @@ namespace TORTEZA
                     {
                         if (m_objBulkExport.txtDestinationPathFolderBulkMode.Text.Equals(string.Empty) || m_objBulkExport.dataGridView_sourceFile.Rows.Count == 0)
                         {
-                            global::PrinoVex.Gadgets.Util.ShowAlert(TORTEZA.PrinoVex.Recovery.officeUpgrade.ConfigurationReader.Title, "Please select the destination path to convert file.");
+                            global::PrinoVex.Gadgets.Util.ShowAlert(TORTEZA.PrinoVex.Recovery.officeUpgrade.ConfigurationReader.Title, Messages.DESTINATION_REQUIRED_MSG);
                             return;
                         }
                     }
