@@ -3,9 +3,6 @@ using System.Resources;
 using System.Globalization;
 using System.Reflection;
 using System.IO;
-using System.Data.OleDb;
-using System.Data.SqlClient;
-using System.Data.Odbc;
 using System.Windows.Forms;
 using PrinoVex.Gadgets;
 

@@ -3,7 +3,6 @@ using System.Windows.Forms;
 using log4net;
 using System.Diagnostics;
 
-using System.Data.SqlTypes;
 using System.IO;
 using PrinoVex.Gadgets;
 using TORTEZA.PrinoVex.Recovery.officeUpgrade;
