@@ -3,7 +3,6 @@ using System.IO;
 using log4net;
 using System.Reflection;
 using System.Diagnostics;
-using System.Windows.Forms;
 using System.Collections;
 using log4net.Config;
 
